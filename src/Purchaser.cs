@@ -2,7 +2,6 @@ using System;
 using AssemblyCSharp.Scripts.Data;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using UnityEngine.Purchasing.Security;
 
 
 // Deriving the Purchaser class from IStoreListener enables it to receive messages from Unity Purchasing.

@@ -1,4 +1,3 @@
-using Assets.Scripts.Model.Songs.Classical;
 using System.Collections.Generic;
 
 namespace Assets.Scripts.Model.Songs.Queen

@@ -1,4 +1,3 @@
-using Assets.Scripts.Model.Songs.Classical;
 
 namespace Assets.Scripts.Model.Songs.Soundtracks
 {
