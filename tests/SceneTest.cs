@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using AssemblyCSharp.Scripts.Data;
 using Example;
 using UnityEngine;
 using UnityEngine.Purchasing;
@@ -37,6 +38,8 @@ namespace Tests
             Application.persistentDataPath = Directory.CreateTempSubdirectory("piano-test").FullName;
             UnityPurchasing.ResetForTests();
             typeof(Purchaser).GetField("m_StoreController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // A new start has no genre or playlist chosen yet.
+            SongsStore.GetAllGenres().Concat(SongsStore.GetAllPlaylsits()).ToList().ForEach(g => g.IsSelected = false);
             Scene.Build();
             Engine.AudioFiltered += Audio.AddRange;
             Engine.Step(Program.FrameSeconds);
