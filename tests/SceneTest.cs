@@ -38,7 +38,8 @@ namespace Tests
             Application.persistentDataPath = Directory.CreateTempSubdirectory("piano-test").FullName;
             UnityPurchasing.ResetForTests();
             typeof(Purchaser).GetField("m_StoreController", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            // A new start has no genre or playlist chosen yet.
+            // A new start has no song, genre or playlist chosen yet.
+            Assets.Scripts.Model.Song.SongSelected(null);
             SongsStore.GetAllGenres().Concat(SongsStore.GetAllPlaylsits()).ToList().ForEach(g => g.IsSelected = false);
             Scene.Build();
             Engine.AudioFiltered += Audio.AddRange;
