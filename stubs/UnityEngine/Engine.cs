@@ -62,10 +62,11 @@ namespace UnityEngine
             FrameCount++;
             Time += seconds;
             RunStarts();
-            foreach (var behaviour in Behaviours().Where(b => b.started))
+            var behaviours = Behaviours();
+            foreach (var behaviour in behaviours)
                 Run(behaviour, "Update");
             ResumeCoroutines();
-            FilterAudio();
+            FilterAudio(behaviours);
             FlushDestroys();
             Input.EndFrame();
         }
@@ -83,12 +84,24 @@ namespace UnityEngine
             return !gameObject.destroyed && !root.gameObject.isAsset;
         }
 
+        /// <summary>
+        /// The enabled behaviours of the scene's active objects, parents before children.
+        /// </summary>
         private static List<MonoBehaviour> Behaviours()
         {
-            return objects.Where(o => InScene(o) && o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<MonoBehaviour>())
-                .Where(b => b.enabled)
-                .ToList();
+            var found = new List<MonoBehaviour>();
+            foreach (var root in objects.Where(o => o.transform.parent == null && !o.isAsset).ToList())
+                CollectBehaviours(root, found);
+            return found;
+        }
+
+        private static void CollectBehaviours(GameObject gameObject, List<MonoBehaviour> found)
+        {
+            if (!gameObject.activeSelf)
+                return;
+            found.AddRange(gameObject.components.OfType<MonoBehaviour>().Where(b => b.enabled));
+            foreach (var child in gameObject.transform.children)
+                CollectBehaviours(child.gameObject, found);
         }
 
         private static void RunStarts()
@@ -118,11 +131,12 @@ namespace UnityEngine
             return (Object[])array;
         }
 
-        private static MethodInfo FindMethod(Type type, string name, Type[] parameters)
+        private static MethodInfo FindMethod(Type type, string name, object[] arguments)
         {
             MethodInfo method;
             if (methods.TryGetValue((type, name), out method))
                 return method;
+            var parameters = arguments.Select(a => a.GetType()).ToArray();
             // The most derived declaration wins, at any visibility, as Unity finds its messages.
             for (var declaring = type; method == null && declaring != null; declaring = declaring.BaseType)
                 method = declaring.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, parameters, null);
@@ -135,7 +149,7 @@ namespace UnityEngine
         /// </summary>
         internal static void Call(MonoBehaviour behaviour, string name, params object[] arguments)
         {
-            var method = FindMethod(behaviour.GetType(), name, arguments.Select(a => a.GetType()).ToArray());
+            var method = FindMethod(behaviour.GetType(), name, arguments);
             if (method == null)
                 return;
             try
@@ -215,13 +229,13 @@ namespace UnityEngine
             }
         }
 
-        private static void FilterAudio()
+        private static void FilterAudio(List<MonoBehaviour> behaviours)
         {
             var due = (long)Math.Round(Time * SampleRate) - samplesFiltered;
             if (due <= 0)
                 return;
             var data = new float[due];
-            foreach (var behaviour in Behaviours().Where(b => b.started))
+            foreach (var behaviour in behaviours)
                 Run(behaviour, "OnAudioFilterRead", data, 1);
             samplesFiltered += due;
             if (AudioFiltered != null)
