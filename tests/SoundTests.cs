@@ -98,6 +98,8 @@ namespace Tests
             var plain = Read(synth.GetSampleProviderByName("A4"), 441);
             // 440 Hz: a sine's full cycle in about 100 samples.
             Assert.Equal(Math.Sin(2 * Math.PI * 440 * 25 / 44100), plain[25], 4);
+            // A semitone above A5 (880 Hz).
+            Assert.Equal(Math.Sin(2 * Math.PI * 932.3 * 25 / 44100), Read(synth.GetSampleProviderByName("A5#"), 100)[25], 4);
 
             Synth.ChangeOscilatorType("Triangle");
             var triangle = Read(synth.GetSampleProviderByName("A4"), 441);
