@@ -35,7 +35,14 @@ namespace Example
                     if (line.Trim().Length == 0 || line.StartsWith("#"))
                         continue;
                     Console.WriteLine("> " + line);
-                    Run(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                    try
+                    {
+                        Run(line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                    }
+                    catch (Exception e)
+                    {
+                        Console.WriteLine("error: " + (e.InnerException ?? e).Message);
+                    }
                 }
             }
             return 0;
