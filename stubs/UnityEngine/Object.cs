@@ -288,11 +288,10 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// Loads here finish at once; a coroutine waiting on one goes on in the next frame.
+    /// </summary>
     public class AsyncOperation : YieldInstruction
     {
-        public bool isDone
-        {
-            get { return true; }
-        }
     }
 }
