@@ -60,10 +60,14 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Kept as JSON in PlayerPrefs.json in persistentDataPath, so values outlast a restart.
+    /// Kept as JSON in PlayerPrefs.json in persistentDataPath, so values outlast a restart. The
+    /// file is read once per data folder and written on each change.
     /// </summary>
     public static class PlayerPrefs
     {
+        private static string loadedFrom;
+        private static Dictionary<string, string> values;
+
         private static string FileName
         {
             get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"); }
@@ -71,9 +75,15 @@ namespace UnityEngine
 
         private static Dictionary<string, string> Read()
         {
-            return File.Exists(FileName)
-                ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FileName))
-                : new Dictionary<string, string>();
+            var fileName = FileName;
+            if (fileName != loadedFrom)
+            {
+                values = File.Exists(fileName)
+                    ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(fileName))
+                    : new Dictionary<string, string>();
+                loadedFrom = fileName;
+            }
+            return values;
         }
 
         public static bool HasKey(string key)
@@ -89,8 +99,7 @@ namespace UnityEngine
 
         public static void SetString(string key, string value)
         {
-            var values = Read();
-            values[key] = value;
+            Read()[key] = value;
             File.WriteAllText(FileName, JsonSerializer.Serialize(values));
         }
     }

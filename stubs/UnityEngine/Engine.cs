@@ -112,8 +112,6 @@ namespace UnityEngine
             {
                 foreach (var behaviour in pending)
                 {
-                    if (behaviour.started)
-                        continue;
                     behaviour.started = true;
                     Run(behaviour, "Start");
                 }
