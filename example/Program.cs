@@ -64,7 +64,12 @@ namespace Example
                         (TouchPhase)Enum.Parse(typeof(TouchPhase), words[4], true));
                     break;
                 case "ui":
-                    EventSystem.current.PointerOverUI = words[1] == "on";
+                    if (words.Length < 3)
+                        EventSystem.current.PointerOverUI = words[1] == "on";
+                    else if (words[1] == "on")
+                        EventSystem.current.FingersOverUI.Add(int.Parse(words[2]));
+                    else
+                        EventSystem.current.FingersOverUI.Remove(int.Parse(words[2]));
                     break;
                 case "click":
                     Scene.Find(words[1]).GetComponent<Button>().onClick.Invoke();

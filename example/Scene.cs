@@ -6,6 +6,7 @@ using Assets.Scripts.KeysColors;
 using Assets.Scripts.Playback;
 using Assets.Scripts.Playback.Sounds;
 using Assets.Scripts.Playback.Sounds.Synth;
+using Assets.Scripts.Purchase;
 using Assets.Scripts.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -226,18 +227,25 @@ namespace Example
             var purchaser = Make("Purchaser", null).AddComponent<Purchaser>();
             purchaser.WaitASecondCanvas = Make("WaitASecond", purchaser.transform);
             purchaser.WaitASecondCanvas.SetActive(false);
-            var buy = new Dictionary<string, Action>
+            var buy = new[]
             {
-                { "OneMonth", purchaser.BuyOneMonthSubscription },
-                { "ThreeMonths", purchaser.BuyThreeMonthSubscription },
-                { "SixMonths", purchaser.BuySixMonthSubscription }
+                ("OneMonth", Purchaser.OneMonthSubscription, (Action)purchaser.BuyOneMonthSubscription),
+                ("ThreeMonths", Purchaser.ThreeMonthSubscription, (Action)purchaser.BuyThreeMonthSubscription),
+                ("SixMonths", Purchaser.SixMonthSubscription, (Action)purchaser.BuySixMonthSubscription)
             };
-            foreach (var item in buy)
-                Make(item.Key, canvas.BuySubscription.transform).AddComponent<Button>().onClick.AddListener(() =>
+            foreach (var (name, productId, buyProduct) in buy)
+            {
+                var button = Make(name, canvas.BuySubscription.transform).AddComponent<Button>();
+                button.interactable = false;
+                button.onClick.AddListener(() =>
                 {
                     purchaser.WaitASecondCanvas.SetActive(true);
-                    item.Value();
+                    buyProduct();
                 });
+                var toInteractable = button.gameObject.AddComponent<PurchaseToInteractable>();
+                toInteractable.ItemName = productId;
+                toInteractable.uiElement = button;
+            }
 
             var restore = Make("Restore", canvas.transform).AddComponent<Button>().gameObject.AddComponent<RestoreSubscriptionButtonController>();
             restore.Purchaser = purchaser;

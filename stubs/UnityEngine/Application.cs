@@ -30,7 +30,7 @@ namespace UnityEngine
             get
             {
                 if (dataPath == null)
-                    dataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PianoGame");
+                    dataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "PianoGame");
                 Directory.CreateDirectory(dataPath);
                 return dataPath;
             }
