@@ -89,19 +89,10 @@ namespace UnityEngine
         /// </summary>
         private static List<MonoBehaviour> Behaviours()
         {
-            var found = new List<MonoBehaviour>();
-            foreach (var root in objects.Where(o => o.transform.parent == null && !o.isAsset).ToList())
-                CollectBehaviours(root, found);
-            return found;
-        }
-
-        private static void CollectBehaviours(GameObject gameObject, List<MonoBehaviour> found)
-        {
-            if (!gameObject.activeSelf)
-                return;
-            found.AddRange(gameObject.components.OfType<MonoBehaviour>().Where(b => b.enabled));
-            foreach (var child in gameObject.transform.children)
-                CollectBehaviours(child.gameObject, found);
+            return objects.Where(o => o.transform.parent == null && !o.isAsset)
+                .SelectMany(root => root.GetComponentsInChildren<MonoBehaviour>())
+                .Where(b => b.enabled)
+                .ToList();
         }
 
         private static void RunStarts()
