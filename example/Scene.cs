@@ -117,7 +117,7 @@ namespace Example
         /// <summary>
         /// "C4#" is MIDI note 61.
         /// </summary>
-        public static int Pitch(string note)
+        private static int Pitch(string note)
         {
             return 12 * (note[1] - '0' + 1) + "C D EF G A B".IndexOf(note[0]) + (note.EndsWith("#") ? 1 : 0);
         }

@@ -8,38 +8,30 @@ namespace UnityEngine.Purchasing
 {
     public enum ProductType
     {
-        Consumable,
-        NonConsumable,
         Subscription
     }
 
+    /// <summary>
+    /// The stand-in store always initializes, so it gives no reason.
+    /// </summary>
     public enum InitializationFailureReason
     {
-        PurchasingUnavailable,
-        NoProductsAvailable,
-        AppNotKnown
     }
 
     public enum PurchaseProcessingResult
     {
-        Complete,
-        Pending
+        Complete
     }
 
     public enum PurchaseFailureReason
     {
-        PurchasingUnavailable,
-        ProductUnavailable,
-        UserCancelled,
-        PaymentDeclined,
-        Unknown
+        PaymentDeclined
     }
 
     public enum Result
     {
         True,
-        False,
-        Unsupported
+        False
     }
 
     public interface IStoreListener

@@ -14,7 +14,6 @@ namespace UnityEngine
         OSXPlayer,
         WindowsPlayer,
         IPhonePlayer,
-        Android,
         LinuxPlayer
     }
 

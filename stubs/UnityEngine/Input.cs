@@ -124,19 +124,11 @@ namespace UnityEngine
     public struct Ray
     {
         public Vector3 origin;
-        public Vector3 direction;
-
-        public Ray(Vector3 origin, Vector3 direction)
-        {
-            this.origin = origin;
-            this.direction = direction;
-        }
     }
 
     public struct RaycastHit
     {
         public Transform transform { get; internal set; }
-        public float distance { get; internal set; }
     }
 
     public class Camera : Behaviour
@@ -154,7 +146,7 @@ namespace UnityEngine
         /// </summary>
         public Ray ScreenPointToRay(Vector3 position)
         {
-            return new Ray(position, new Vector3(0, 0, 1));
+            return new Ray { origin = position };
         }
     }
 
@@ -192,7 +184,7 @@ namespace UnityEngine
                 .FirstOrDefault();
             if (hit == null)
                 return false;
-            hitInfo = new RaycastHit { transform = hit.transform, distance = hit.center.z };
+            hitInfo = new RaycastHit { transform = hit.transform };
             return true;
         }
     }
