@@ -14,6 +14,10 @@ public class FavoritesPanelController : MonoBehaviour {
 		FavoritesStore.FavoritesChanged.AddListener (UpdateAppereance);
 	}
 
+	void OnDestroy () {
+		FavoritesStore.FavoritesChanged.RemoveListener (UpdateAppereance);
+	}
+
 	/// <summary>
 	/// Rebuilds every row from the store on each favourites change. Old rows go at frame end, when
 	/// Destroy takes effect.

@@ -18,6 +18,12 @@ public class MainPlayButtonImageController : MonoBehaviour {
 		Song.StopedPlaying += StopedPlaying;
 	}
 
+	void OnDestroy () {
+		Song.SongSelected -= SongSelected;
+		Song.StartedPlaying -= StartedPlaying;
+		Song.StopedPlaying -= StopedPlaying;
+	}
+
 	private void SongSelected(Assets.Scripts.Model.Song obj)
 	{
 		buttonImage.sprite = ActivePlayButton;

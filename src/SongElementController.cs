@@ -59,6 +59,13 @@ public class SongElementController : MonoBehaviour {
 	    }
 	}
 
+	void OnDestroy(){
+	    Song.AddedToFavorites -= UpdateAppereance;
+		Song.SongSelected -= SongSelected;
+	    Song.StopedPlaying -= StopedPlaying;
+	    Song.StartedPlaying -= StartedPlaying;
+	}
+
     void StartedPlaying(Song song)
     {
         if (song == CurrentSong)

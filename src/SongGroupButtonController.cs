@@ -39,6 +39,11 @@ public abstract class SongGroupButtonController : MonoBehaviour {
         GetComponent<Button>().onClick.AddListener(() => { Click(); });
     }
 
+    void OnDestroy()
+    {
+        group.IsSelectedChanged.RemoveListener(UpdateAppereance);
+    }
+
     private void UpdateAppereance()
     {
         if (Group.IsSelected)

@@ -15,6 +15,12 @@ public class SongSliderController : MonoBehaviour, IDragHandler
         Song.SongSelected += SongSelected;
 	}
 
+    void OnDestroy()
+    {
+        Song.SongPositionChanged -= SongPositionChanged;
+        Song.SongSelected -= SongSelected;
+    }
+
     void SongSelected(Song obj)
     {
         // Dragging is unlocked by the first song selection.

@@ -16,6 +16,10 @@ public class SubscriptionCanvasController : MonoBehaviour {
         ToggleRightView();
     }
 
+    void OnDestroy () {
+        SubscriptionService.SubscriptionChanged -= ToggleRightView;
+    }
+
     /// <summary>
     /// Exactly one of the two views is active at any time.
     /// </summary>

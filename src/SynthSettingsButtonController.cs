@@ -9,6 +9,10 @@ public class SynthSettingsButtonController : MonoBehaviour {
 		SoundChanger.SoundChanged += SoundChanged;
 	}
 
+	void OnDestroy () {
+		SoundChanger.SoundChanged -= SoundChanged;
+	}
+
 	private void SoundChanged (string soundName)
 	{
 		// Keeps its scene state until the first change, then shows only for "Synthesizer".

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using AssemblyCSharp.Scripts.Data;
+using Assets.Scripts.Model;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -53,6 +54,10 @@ namespace Tests
 
             Run("call Menu/Search SearchPanelController.Search e");
             Assert.Equal(10, RowNames("Menu/Search").Count);
+            // The rows a search replaces stop listening to the songs.
+            var listeners = Song.AddedToFavorites.GetInvocationList().Length;
+            Run("call Menu/Search SearchPanelController.Search e");
+            Assert.Equal(listeners, Song.AddedToFavorites.GetInvocationList().Length);
 
             Run("call Menu/Search SearchPanelController.Search  ");
             Assert.Empty(RowNames("Menu/Search"));
@@ -96,6 +101,11 @@ namespace Tests
             FavoritesStore.AddToFavorite("Numb");
             FavoritesStore.RemoveFromFavorites("Numb");
             Assert.False(FavoritesStore.IsFavorite("Numb"));
+
+            // With the scene unloaded no row listens, and a song still becomes a favourite.
+            Engine.Reset();
+            new Song { Name = "Numb" }.IsFavorite = true;
+            Assert.True(FavoritesStore.IsFavorite("Numb"));
         }
 
         [Fact]

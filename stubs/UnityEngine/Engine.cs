@@ -1,6 +1,6 @@
 // Stand-in for the Unity player loop: not part of Unity's API. The host (example/ or a test)
 // builds GameObjects and calls Step to run a frame: Start, Update, coroutines,
-// OnAudioFilterRead, then the pending Destroys.
+// OnAudioFilterRead, then the pending Destroys, each with its behaviours' OnDestroy.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,10 +33,13 @@ namespace UnityEngine
         public static event Action<float[]> AudioFiltered;
 
         /// <summary>
-        /// Forgets the scene, coroutines, input and time, so a test starts from nothing.
+        /// Unloads the scene (its behaviours get OnDestroy) and forgets coroutines, input and time,
+        /// so a test starts from nothing.
         /// </summary>
         public static void Reset()
         {
+            foreach (var behaviour in objects.Where(InScene).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList())
+                Run(behaviour, "OnDestroy");
             objects.Clear();
             coroutines.Clear();
             pendingDestroys.Clear();
@@ -248,6 +251,8 @@ namespace UnityEngine
                     {
                         destroyed.gameObject.destroyed = true;
                         objects.Remove(destroyed.gameObject);
+                        foreach (var behaviour in destroyed.gameObject.components.OfType<MonoBehaviour>())
+                            Run(behaviour, "OnDestroy");
                     }
                 }
                 else if (obj is Component)

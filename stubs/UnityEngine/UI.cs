@@ -20,6 +20,11 @@ namespace UnityEngine.Events
             listeners.Add(call);
         }
 
+        public void RemoveListener(UnityAction call)
+        {
+            listeners.Remove(call);
+        }
+
         public void Invoke()
         {
             foreach (var listener in listeners.ToList())

@@ -21,11 +21,16 @@ namespace Assets.Scripts.Input
         {
             animationComponent = transform.GetComponentInChildren<Animation>();
             meshRenderer = transform.GetComponentInChildren<MeshRenderer>();
-            // The handlers are never removed, so a destroyed key stays subscribed to the engine
-            // events.
             PlaybackEngine.OnNoteStarting += NoteStartHandler;
             PlaybackEngine.OnNoteStopping += NoteStopHandler;
             PlaybackEngine.OnAllNoteStopping += ForceNoteStop;
+        }
+
+        void OnDestroy()
+        {
+            PlaybackEngine.OnNoteStarting -= NoteStartHandler;
+            PlaybackEngine.OnNoteStopping -= NoteStopHandler;
+            PlaybackEngine.OnAllNoteStopping -= ForceNoteStop;
         }
 
         private void ForceNoteStop()

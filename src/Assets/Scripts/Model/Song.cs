@@ -61,8 +61,8 @@ namespace Assets.Scripts.Model
                 else
                     FavoritesStore.RemoveFromFavorites(Name);
                 
-                // Throws if there are no subscribers, since there is no null check.
-                AddedToFavorites();
+                if (AddedToFavorites != null)
+                    AddedToFavorites();
             }
         }
 

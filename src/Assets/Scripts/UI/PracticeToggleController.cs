@@ -14,6 +14,10 @@ namespace Assets.Scripts.UI
 			SongController.PressKeyChanged += PressKeyChanged;
 		}
 
+		void OnDestroy () {
+			SongController.PressKeyChanged -= PressKeyChanged;
+		}
+
 		private void PressKeyChanged ()
 		{
 			// When PressKey is true the Off sprite shows. The sprite changes only on the event.

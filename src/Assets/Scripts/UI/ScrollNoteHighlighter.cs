@@ -28,6 +28,13 @@ namespace Assets.Scripts.UI
 			HighlightKeysManager.UnhighlightAllKeys += UnhighlightKey;
 	    }
 
+		protected void OnDestroy () {
+			HighlightKeysManager.HighlightKey -= HighlightKey;
+			HighlightKeysManager.HighlightKeyWithContrastColor -= HighlightKeyContrast;
+			HighlightKeysManager.UnhighlightKey -= UnhighlightKey;
+			HighlightKeysManager.UnhighlightAllKeys -= UnhighlightKey;
+		}
+
 	    void HighlightKeyContrast (string noteName)
 	    {
 	        if (noteName == name)
