@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using Assets.Scripts.Input;
 using Assets.Scripts.Playback;
 using UnityEngine;
@@ -20,6 +22,14 @@ namespace Tests
             Run("wait 0.1");
             Assert.Equal("Press", Animation("C4"));
             Assert.True(Loudness(0.05f) > 0.5f);
+
+            // Unity's output is stereo by default: each frame carries the same sample to both
+            // ears, and C4 (261.6 Hz) rises through zero 26 times in 0.1 s.
+            var stereo = new float[2 * 4410];
+            typeof(PlaybackEngine).GetMethod("OnAudioFilterRead", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Find("PlaybackEngine").GetComponent<PlaybackEngine>(), new object[] { stereo, 2 });
+            Assert.All(Enumerable.Range(0, 4410), frame => Assert.Equal(stereo[2 * frame], stereo[2 * frame + 1]));
+            Assert.InRange(Enumerable.Range(1, 4409).Count(frame => stereo[2 * frame - 2] < 0 && stereo[2 * frame] >= 0), 25, 27);
 
             Run("key A up");
             Run("wait 0.1");
@@ -62,6 +72,12 @@ namespace Tests
             Run("touch 1 490 50 ended");
             Assert.Equal("Up", Animation("D4"));
             Assert.Equal("Up", Animation("F4"));
+
+            // A finger that lifts while the pointer is over UI still lets its key go.
+            Run("touch 1 470 50 began");
+            Run("ui on");
+            Run("touch 1 470 50 ended");
+            Assert.Equal("Up", Animation("C4"));
         }
 
         [Fact]

@@ -89,6 +89,13 @@ namespace Tests
             Assert.Null(Find("Keys/C4/Body").GetComponent<Renderer>().sharedMaterial);
             Run("call Themes KeysColorsController.ChangeKeysColors BlackWhite");
             Assert.Equal("White", Material("C4"));
+
+            // A destroyed key no longer follows highlights.
+            var removed = Find("Keys/C4/Body").GetComponent<Renderer>();
+            UnityEngine.Object.Destroy(Find("Keys/C4"));
+            Run("wait 0.01");
+            HighlightKeysManager.Highlight("C4");
+            Assert.Equal("White", removed.sharedMaterial.name);
         }
 
         [Fact]
@@ -127,6 +134,16 @@ namespace Tests
             Assert.IsType<AdsrSampleProvider>(enveloped);
             // The default attack of 1 s starts from silence.
             Assert.True(Math.Abs(Read(enveloped, 441)[25]) < Math.Abs(plain[25]) / 10);
+        }
+
+        [Fact]
+        public void PitchShifterKeepsItsWindowInsideTheBufferUpToOneSecond()
+        {
+            var shifter = new PitchSampleProvider(new NAudio.Wave.SampleProviders.SignalGenerator(44100, 1));
+            // Silent for half the 50 ms window, then the delayed tone.
+            Assert.True(Read(shifter, 4410).Skip(2000).Max() > 0.1f);
+            shifter.WindowSize = 1000;
+            Assert.Equal(88200, Read(shifter, 88200).Length);
         }
 
         [Fact]

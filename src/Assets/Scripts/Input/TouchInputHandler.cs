@@ -21,10 +21,15 @@ namespace Assets.Scripts.Input
 
         private void Update()
         {
-            // Any pointer over UI skips every touch this frame, including ended ones, so their
-            // keys are released on a later frame.
+            // Any pointer over UI skips every touch this frame, except ended ones, which release
+            // their keys.
             if (EventSystem.current.IsPointerOverGameObject())
+            {
+                foreach (Touch touch in UnityEngine.Input.touches)
+                    if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
+                        ProcessEndedTouch(touch.fingerId);
                 return;
+            }
 
             ProcessTouchInput();
         }

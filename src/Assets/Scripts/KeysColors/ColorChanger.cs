@@ -18,13 +18,21 @@ namespace Assets.Scripts.KeysColors
             // Requires a KeyController on an ancestor, or Start throws.
             note = GetComponentInParent<KeyController>().Name;
             Renderer = GetComponent<Renderer>();
-            // These static events are never unsubscribed, so destroyed keys stay referenced.
             HighlightKeysManager.HighlightKey += HighlightKey;
             HighlightKeysManager.HighlightKeyWithContrastColor += HighlightKeyWithContrastColor;
             HighlightKeysManager.UnhighlightKey += UnhighlightKey;
             // Unhighlighting all keys just reapplies the theme to every key.
             HighlightKeysManager.UnhighlightAllKeys += UnhighlightKey;
             KeysColorsController.ColorsUpdated += UpdateColor;
+        }
+
+        protected void OnDestroy()
+        {
+            HighlightKeysManager.HighlightKey -= HighlightKey;
+            HighlightKeysManager.HighlightKeyWithContrastColor -= HighlightKeyWithContrastColor;
+            HighlightKeysManager.UnhighlightKey -= UnhighlightKey;
+            HighlightKeysManager.UnhighlightAllKeys -= UnhighlightKey;
+            KeysColorsController.ColorsUpdated -= UpdateColor;
         }
 
         private void UnhighlightKey()

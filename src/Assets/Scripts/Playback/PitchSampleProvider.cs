@@ -13,9 +13,10 @@ namespace Assets.Scripts.Playback
 		readonly ISampleProvider sourceProvider;
 		/// <summary>
 		/// Left and right halves live in one array, right at offset bufdiff; bufloc1 = 10000 +
-		/// SampleRate + 1000 must stay under 64000, so sample rates above about 53000 overrun it.
+		/// SampleRate + 1000, and each half holds up to one second, so the array ends at bufloc1 +
+		/// SampleRate.
 		/// </summary>
-		readonly float[] buffer = new float[64000];
+		readonly float[] buffer;
 
 		int bufsize, bufloc0, bufloc1, buffer0, buffer1, bufdiff;
 		float xfade, pitch, denorm, v0;
@@ -29,9 +30,11 @@ namespace Assets.Scripts.Playback
 			this.sourceProvider = sourceProvider;
 
 			SampleRate = sourceProvider.WaveFormat.SampleRate;
+			buffer = new float[2 * SampleRate + 11000];
 			WindowSize = 50;
 			OverlapSize = 20;
 			Init();
+			Slider();
 		}
 
 		public int SampleRate { get; private set; }

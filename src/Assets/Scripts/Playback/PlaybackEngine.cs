@@ -74,15 +74,20 @@ namespace Assets.Scripts.Playback
 			if (!isInit)
 				return;
 
-			// The mono mixer fills data regardless of channels, one value per slot.
-			mixer.Read(data, 0, data.Length);
+			// The mono mixer fills one value per frame; each is then copied to every channel of its
+			// frame, last frame first, so that no value is overwritten before it is copied.
+			var frames = data.Length / channels;
+			mixer.Read(data, 0, frames);
+			for (var frame = frames - 1; frame >= 0; frame--)
+				for (var channel = channels - 1; channel >= 0; channel--)
+					data[frame * channels + channel] = data[frame];
 		}
 
 		public void StartNote(string noteName)
 		{
 			FireNoteStartingEvent(noteName);
 
-			var input = CurrentSound.GetSampleProviderByName(noteName);
+			var input = CurrentSound == null ? null : CurrentSound.GetSampleProviderByName(noteName);
 			if (input != null)
 			{
 				// Restarting a held note replaces its previous voice instead of layering it.
