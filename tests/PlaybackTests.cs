@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Assets.Scripts.Model;
+using Assets.Scripts.Model.Songs.Anthems;
 using NAudio.Midi;
 using UnityEngine;
 using UnityEngine.UI;
@@ -131,6 +132,27 @@ namespace Tests
             player.Toggle();
             Assert.Equal(0, song.CurrentTime);
             Assert.Equal("Highlight", Material("C4"));
+        }
+
+        [Fact]
+        public void AnthemsUseTheContrastColourOnlyOnARepeatedPitchAndHoldEachNoteToTheNext()
+        {
+            // The USA's A4 at step 512 follows A4#, so it takes the plain highlight.
+            var player = SongController.Instance;
+            Song usa = new USA();
+            player.ChangeSong(usa);
+            player.SetCurrentTime(512.5f / usa.EndTime);
+            player.Toggle();
+            Assert.Equal("Highlight", Material("A4"));
+
+            // The United Kingdom's G4 at step 104 follows A4, and the G4 at 120 lasts to 144.
+            Song uk = new UK();
+            player.ChangeSong(uk);
+            player.SetCurrentTime(104.5f / uk.EndTime);
+            player.Toggle();
+            Assert.Equal("Highlight", Material("G4"));
+            Run("wait " + 35 * StepSeconds);
+            Assert.Equal("Highlight", Material("G4"));
         }
 
         [Fact]

@@ -117,8 +117,8 @@ namespace Assets.Scripts.Model.Songs.Anthems
 
 			notes.Add(new Note(428, "A4", NoteValue.Eighth, false));
 			notes.Add(new Note(432, "C5", NoteValue.Eighth, false));
-			// The Dotted_Quarter at 436 would end at 448, but the repeat F5 starts at 452.
-			notes.Add(new Note(436, "F5", NoteValue.Dotted_Quarter, false));
+			// The Half at 436 ends at 452, where the repeat F5 starts.
+			notes.Add(new Note(436, "F5", NoteValue.Half, false));
 
 			// Flagged as a repeat of the F5 at 436.
 			notes.Add(new Note(452, "F5", NoteValue.Half, true));

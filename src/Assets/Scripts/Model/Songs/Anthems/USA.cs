@@ -88,7 +88,7 @@ namespace Assets.Scripts.Model.Songs.Anthems
             new Note(488, "D5", NoteValue.Quarter),
             new Note(496, "C5", NoteValue.Quarter),
             new Note(504, "A4#", NoteValue.Quarter),
-            new Note(512, "A4", NoteValue.Half, true),
+            new Note(512, "A4", NoteValue.Half),
             new Note(528, "G4", NoteValue.Eighth),		//68
             new Note(532, "A4", NoteValue.Eighth),
             new Note(536, "A4#", NoteValue.Quarter),
