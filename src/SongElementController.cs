@@ -149,7 +149,7 @@ public class SongElementController : MonoBehaviour {
 	{
 		// This is a 0 to 1 fraction; for example 30 of 120 gives 0.25. An EndTime of zero yields
 		// NaN or infinity.
-		SongSlider.value = (float)CurrentSong.CurrentTime / (float)CurrentSong.EndTime;
+		SongSlider.value = (float)CurrentSong.CurrentTime / CurrentSong.EndTime;
 	}
 
 	void UpdateAppereance ()

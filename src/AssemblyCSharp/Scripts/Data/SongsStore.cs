@@ -351,8 +351,7 @@ namespace AssemblyCSharp.Scripts.Data
                 // the playlists still hold the built-in instance.
                 var existingSong = existingGenre.Songs.FirstOrDefault(s => s.Name == song.Name);
                 if (existingSong != null) existingGenre.Songs.Remove(existingSong);
-                var newSong = song.ToSong();
-                existingGenre.Songs.Add(newSong);
+                existingGenre.Songs.Add(song.ToSong());
             }
 
             return genres;
@@ -365,10 +364,9 @@ namespace AssemblyCSharp.Scripts.Data
         public static List<SongGroup> GetAllPlaylsits() {
             var remoteSongs = RemoteSongsStore.GetRemoteSongs();
             foreach (var song in remoteSongs) {
-                var songPlaylists = song.Playlists;
                 // A song listed in several playlists gets a separate ToSong instance in each one,
                 // not a shared object.
-                foreach (var newPlaylistName in songPlaylists) {
+                foreach (var newPlaylistName in song.Playlists) {
                     // Playlist names are matched exactly and case-sensitively.
                     var existingPlaylist = playlists.FirstOrDefault(p => p.Name == newPlaylistName);
                     if (existingPlaylist == null) {
@@ -378,8 +376,7 @@ namespace AssemblyCSharp.Scripts.Data
 
                     var existingSong = existingPlaylist.Songs.FirstOrDefault(s => s.Name == song.Name);
                     if (existingSong != null) existingPlaylist.Songs.Remove(existingSong);
-                    var newSong = song.ToSong();
-                    existingPlaylist.Songs.Add(newSong);
+                    existingPlaylist.Songs.Add(song.ToSong());
                 }
             }
 

@@ -77,8 +77,7 @@ namespace Assets.Scripts.Input
             if(EventSystem.current.IsPointerOverGameObject())
                 return;
 
-            Transform newMouseHit = GetCurrentTransformByRaycast();
-            mouseHit = newMouseHit;
+            mouseHit = GetCurrentTransformByRaycast();
             if (mouseHit != null)
             {
                 ProcessKeyDown();

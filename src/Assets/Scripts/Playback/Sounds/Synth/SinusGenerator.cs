@@ -15,8 +15,7 @@ namespace Assets.Scripts.Playback.Sounds.Synth
         protected override double Calculate(int sampleNumber, double frequencyModulationValue)
         {
             var adjustedSampleNumber = sampleNumber * multiplier + frequencyModulationValue;
-            var value = Math.Sin(adjustedSampleNumber);
-            return value;
+            return Math.Sin(adjustedSampleNumber);
         }
     }
 }

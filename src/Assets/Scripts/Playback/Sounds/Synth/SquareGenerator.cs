@@ -12,8 +12,7 @@ namespace Assets.Scripts.Playback.Sounds.Synth
         protected override double Calculate(int sampleNumber, double frequencyModulationValue)
         {
             var kFreqCoef = 2.0 * (frequency + frequencyModulationValue) / sampleRate;
-            var value = sampleNumber * kFreqCoef % 2.0 > 1.0 ? 1 : -1;
-            return value;
+            return sampleNumber * kFreqCoef % 2.0 > 1.0 ? 1 : -1;
         }
     }
 }
