@@ -27,7 +27,7 @@ namespace Assets.Scripts.Playback
 		/// <summary>
 		/// Global compressor configured in Start.
 		/// </summary>
-		public static SimpleCompressor simpleCompressor = new SimpleCompressor(0, 0, 44100);
+		public static SimpleCompressor simpleCompressor = new SimpleCompressor(0, 0, CurrentWaveFormat.SampleRate);
 
 		public event Action<string> OnNoteStarting;
 
