@@ -29,7 +29,7 @@ namespace AssemblyCSharp.Scripts.Data
         /// Keyed by each song's class, so the groups below can reuse the instances created in
         /// allSongs.
         /// </summary>
-        private static Dictionary<Type, Song> allSongsWithNames;
+        private static Dictionary<Type, Song> allSongsByType;
 
         private static List<SongGroup> genres;
         private static List<SongGroup> playlists;
@@ -144,7 +144,7 @@ namespace AssemblyCSharp.Scripts.Data
             // Each song class may appear in allSongs only once, because ToDictionary throws on a
             // duplicate type key. Every typeof lookup below must name a class listed above, or the
             // indexer throws KeyNotFoundException.
-            allSongsWithNames = allSongs.ToDictionary(s => s.GetType(), s => s);
+            allSongsByType = allSongs.ToDictionary(s => s.GetType(), s => s);
        
             #region GENRES
 
@@ -155,51 +155,51 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "ANTHEMS",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(EuropeanUnion)],
-                    allSongsWithNames[typeof(France)],
-                    allSongsWithNames[typeof(Germany)],
-                    allSongsWithNames[typeof(Russia)],
-                    allSongsWithNames[typeof(UK)],
-                    allSongsWithNames[typeof(Ukraine)],
-                    allSongsWithNames[typeof(USA)],
-                    allSongsWithNames[typeof(Songs.Anthems.Brazil)],
-                    allSongsWithNames[typeof(Songs.Anthems.India)],
-                    allSongsWithNames[typeof(Songs.Anthems.Canada)],
-                    allSongsWithNames[typeof(Songs.Anthems.Mexico)],
-                    allSongsWithNames[typeof(Songs.Anthems.Spain)],
-                    allSongsWithNames[typeof(Songs.Anthems.Turkey)],
-                    allSongsWithNames[typeof(Songs.Anthems.Vietnam)],
-                    allSongsWithNames[typeof(Songs.Anthems.Argentina)],
-                    allSongsWithNames[typeof(Songs.Anthems.Poland)],
-                    allSongsWithNames[typeof(Songs.Anthems.SouthAfrica)],
-                    allSongsWithNames[typeof(Songs.Anthems.Ecuador)],
-                    allSongsWithNames[typeof(Songs.Anthems.Columbia)],
-                    allSongsWithNames[typeof(Songs.Anthems.Italy)],
-                    allSongsWithNames[typeof(Songs.Anthems.Philippines)],
-                    allSongsWithNames[typeof(Songs.Anthems.Indonesia)],
-                    allSongsWithNames[typeof(Songs.Anthems.Portugal)],
-                    allSongsWithNames[typeof(Songs.Anthems.China)],
-                    allSongsWithNames[typeof(Songs.Anthems.CzechRepublic)],
-                    allSongsWithNames[typeof(Songs.Anthems.Greece)],
-                    allSongsWithNames[typeof(Songs.Anthems.SouthKorea)],
-                    allSongsWithNames[typeof(Songs.Anthems.Romania)],
-                    allSongsWithNames[typeof(Songs.Anthems.Belgium)],
-                    allSongsWithNames[typeof(Songs.Anthems.SaudiArabia)],
-                    allSongsWithNames[typeof(Songs.Anthems.Pakistan)],
-                    allSongsWithNames[typeof(Songs.Anthems.Sweden)],
-                    allSongsWithNames[typeof(Songs.Anthems.UnitedArabEmirates)],
-                    allSongsWithNames[typeof(Songs.Anthems.Netherlands)],
-                    allSongsWithNames[typeof(Songs.Anthems.Chile)],
-                    allSongsWithNames[typeof(Songs.Anthems.Malaysia)],
-                    allSongsWithNames[typeof(Songs.Anthems.Bulgaria)],
-                    allSongsWithNames[typeof(Songs.Anthems.Ireland)],
-                    allSongsWithNames[typeof(Songs.Anthems.Peru)],
-                    allSongsWithNames[typeof(Songs.Anthems.Denmark)],
-                    allSongsWithNames[typeof(Songs.Anthems.Israel)],
-                    allSongsWithNames[typeof(Songs.Anthems.Norway)],
-                    allSongsWithNames[typeof(Songs.Anthems.Japan)],
-                    allSongsWithNames[typeof(Songs.Anthems.Switzerland)],
-                    allSongsWithNames[typeof(Songs.Anthems.Finland)]
+                    allSongsByType[typeof(EuropeanUnion)],
+                    allSongsByType[typeof(France)],
+                    allSongsByType[typeof(Germany)],
+                    allSongsByType[typeof(Russia)],
+                    allSongsByType[typeof(UK)],
+                    allSongsByType[typeof(Ukraine)],
+                    allSongsByType[typeof(USA)],
+                    allSongsByType[typeof(Songs.Anthems.Brazil)],
+                    allSongsByType[typeof(Songs.Anthems.India)],
+                    allSongsByType[typeof(Songs.Anthems.Canada)],
+                    allSongsByType[typeof(Songs.Anthems.Mexico)],
+                    allSongsByType[typeof(Songs.Anthems.Spain)],
+                    allSongsByType[typeof(Songs.Anthems.Turkey)],
+                    allSongsByType[typeof(Songs.Anthems.Vietnam)],
+                    allSongsByType[typeof(Songs.Anthems.Argentina)],
+                    allSongsByType[typeof(Songs.Anthems.Poland)],
+                    allSongsByType[typeof(Songs.Anthems.SouthAfrica)],
+                    allSongsByType[typeof(Songs.Anthems.Ecuador)],
+                    allSongsByType[typeof(Songs.Anthems.Columbia)],
+                    allSongsByType[typeof(Songs.Anthems.Italy)],
+                    allSongsByType[typeof(Songs.Anthems.Philippines)],
+                    allSongsByType[typeof(Songs.Anthems.Indonesia)],
+                    allSongsByType[typeof(Songs.Anthems.Portugal)],
+                    allSongsByType[typeof(Songs.Anthems.China)],
+                    allSongsByType[typeof(Songs.Anthems.CzechRepublic)],
+                    allSongsByType[typeof(Songs.Anthems.Greece)],
+                    allSongsByType[typeof(Songs.Anthems.SouthKorea)],
+                    allSongsByType[typeof(Songs.Anthems.Romania)],
+                    allSongsByType[typeof(Songs.Anthems.Belgium)],
+                    allSongsByType[typeof(Songs.Anthems.SaudiArabia)],
+                    allSongsByType[typeof(Songs.Anthems.Pakistan)],
+                    allSongsByType[typeof(Songs.Anthems.Sweden)],
+                    allSongsByType[typeof(Songs.Anthems.UnitedArabEmirates)],
+                    allSongsByType[typeof(Songs.Anthems.Netherlands)],
+                    allSongsByType[typeof(Songs.Anthems.Chile)],
+                    allSongsByType[typeof(Songs.Anthems.Malaysia)],
+                    allSongsByType[typeof(Songs.Anthems.Bulgaria)],
+                    allSongsByType[typeof(Songs.Anthems.Ireland)],
+                    allSongsByType[typeof(Songs.Anthems.Peru)],
+                    allSongsByType[typeof(Songs.Anthems.Denmark)],
+                    allSongsByType[typeof(Songs.Anthems.Israel)],
+                    allSongsByType[typeof(Songs.Anthems.Norway)],
+                    allSongsByType[typeof(Songs.Anthems.Japan)],
+                    allSongsByType[typeof(Songs.Anthems.Switzerland)],
+                    allSongsByType[typeof(Songs.Anthems.Finland)]
                 }
             });
 
@@ -207,20 +207,20 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "ROCK",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(BohemianRhapsody)],
-                    allSongsWithNames[typeof(BohemianRhapsodyIntro)],
-                    allSongsWithNames[typeof(WeAreTheChampions)],
-                    allSongsWithNames[typeof(NothingElseMatters)],
-                    allSongsWithNames[typeof(DontCry)],
-                    allSongsWithNames[typeof(Numb)],
-                    allSongsWithNames[typeof(MuseResistance)],
-                    allSongsWithNames[typeof(MuseNewBornIntro)],
-                    allSongsWithNames[typeof(TwpTheRunAndGo)],
-                    allSongsWithNames[typeof(TwpTruce)],
-                    allSongsWithNames[typeof(U2WithOrWithoutYou)],
-                    allSongsWithNames[typeof(U2PrideInTheNameOfLove)],
-                    allSongsWithNames[typeof(U2IStillHaventFound)],
-                    allSongsWithNames[typeof(LinkinParkInTheEnd)],
+                    allSongsByType[typeof(BohemianRhapsody)],
+                    allSongsByType[typeof(BohemianRhapsodyIntro)],
+                    allSongsByType[typeof(WeAreTheChampions)],
+                    allSongsByType[typeof(NothingElseMatters)],
+                    allSongsByType[typeof(DontCry)],
+                    allSongsByType[typeof(Numb)],
+                    allSongsByType[typeof(MuseResistance)],
+                    allSongsByType[typeof(MuseNewBornIntro)],
+                    allSongsByType[typeof(TwpTheRunAndGo)],
+                    allSongsByType[typeof(TwpTruce)],
+                    allSongsByType[typeof(U2WithOrWithoutYou)],
+                    allSongsByType[typeof(U2PrideInTheNameOfLove)],
+                    allSongsByType[typeof(U2IStillHaventFound)],
+                    allSongsByType[typeof(LinkinParkInTheEnd)],
                 }
             });
 
@@ -228,12 +228,12 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "POP",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(Skyfall)],
-                    allSongsWithNames[typeof(HappyNewYear)],
-                    allSongsWithNames[typeof(ShapeOfMyHeart)],
-                    allSongsWithNames[typeof(LetItBe)],
-                    allSongsWithNames[typeof(Yesterday)],
-                    allSongsWithNames[typeof(BoneyMSunny)],
+                    allSongsByType[typeof(Skyfall)],
+                    allSongsByType[typeof(HappyNewYear)],
+                    allSongsByType[typeof(ShapeOfMyHeart)],
+                    allSongsByType[typeof(LetItBe)],
+                    allSongsByType[typeof(Yesterday)],
+                    allSongsByType[typeof(BoneyMSunny)],
                 }
             });
 
@@ -241,26 +241,26 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "SOUNDTRACKS",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(Songs.DearlyBeloved)],
-                    allSongsWithNames[typeof(Songs.HonorHim)],
-                    allSongsWithNames[typeof(Interstellar)],
-                    allSongsWithNames[typeof(HedwigsTheme)],
-                    allSongsWithNames[typeof(HesAPirate)],
-                    allSongsWithNames[typeof(Inception)],
-                    allSongsWithNames[typeof(JurassicPark)],
-                    allSongsWithNames[typeof(MyHeartWillGoOn)],
-                    allSongsWithNames[typeof(RequiemForADream)],
-                    allSongsWithNames[typeof(RiverFlowsInYou)],
-                    allSongsWithNames[typeof(Simpsons)],
-                    allSongsWithNames[typeof(Tennessee)],
-                    allSongsWithNames[typeof(TheMeadow)],
-                    allSongsWithNames[typeof(StarWarsMainTheme)],
-                    allSongsWithNames[typeof(ImperialMarch)],
-                    allSongsWithNames[typeof(StarWarsForceTheme)],
-                    allSongsWithNames[typeof(TheShire)],
-                    allSongsWithNames[typeof(Godfather)],
-                    allSongsWithNames[typeof(Amelie)],
-                    allSongsWithNames[typeof(ClubbedToDeath)],
+                    allSongsByType[typeof(Songs.DearlyBeloved)],
+                    allSongsByType[typeof(Songs.HonorHim)],
+                    allSongsByType[typeof(Interstellar)],
+                    allSongsByType[typeof(HedwigsTheme)],
+                    allSongsByType[typeof(HesAPirate)],
+                    allSongsByType[typeof(Inception)],
+                    allSongsByType[typeof(JurassicPark)],
+                    allSongsByType[typeof(MyHeartWillGoOn)],
+                    allSongsByType[typeof(RequiemForADream)],
+                    allSongsByType[typeof(RiverFlowsInYou)],
+                    allSongsByType[typeof(Simpsons)],
+                    allSongsByType[typeof(Tennessee)],
+                    allSongsByType[typeof(TheMeadow)],
+                    allSongsByType[typeof(StarWarsMainTheme)],
+                    allSongsByType[typeof(ImperialMarch)],
+                    allSongsByType[typeof(StarWarsForceTheme)],
+                    allSongsByType[typeof(TheShire)],
+                    allSongsByType[typeof(Godfather)],
+                    allSongsByType[typeof(Amelie)],
+                    allSongsByType[typeof(ClubbedToDeath)],
                 }
             });
 
@@ -268,12 +268,12 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "JAZZ",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(FrankSinatraFlyMeToTheMoon)],
-                    allSongsWithNames[typeof(FrankSinatraLetItSnow)],
-                    allSongsWithNames[typeof(FrankSinatraMyWay)],
-                    allSongsWithNames[typeof(FrankSinatraNewYorkNewYork)],
-                    allSongsWithNames[typeof(FrankSinatraStrangersInTheNight)],
-                    allSongsWithNames[typeof(ArmstrongWounderfulWorld)],
+                    allSongsByType[typeof(FrankSinatraFlyMeToTheMoon)],
+                    allSongsByType[typeof(FrankSinatraLetItSnow)],
+                    allSongsByType[typeof(FrankSinatraMyWay)],
+                    allSongsByType[typeof(FrankSinatraNewYorkNewYork)],
+                    allSongsByType[typeof(FrankSinatraStrangersInTheNight)],
+                    allSongsByType[typeof(ArmstrongWounderfulWorld)],
                 }
             });
 
@@ -288,11 +288,11 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "JOHN WILLIAMS",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(HedwigsTheme)],
-                    allSongsWithNames[typeof(StarWarsMainTheme)],
-                    allSongsWithNames[typeof(ImperialMarch)],
-                    allSongsWithNames[typeof(StarWarsForceTheme)],
-                    allSongsWithNames[typeof(JurassicPark)],
+                    allSongsByType[typeof(HedwigsTheme)],
+                    allSongsByType[typeof(StarWarsMainTheme)],
+                    allSongsByType[typeof(ImperialMarch)],
+                    allSongsByType[typeof(StarWarsForceTheme)],
+                    allSongsByType[typeof(JurassicPark)],
                 }
             });
 
@@ -300,10 +300,10 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "HANS ZIMMER",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(HesAPirate)],
-                    allSongsWithNames[typeof(Inception)],
-                    allSongsWithNames[typeof(Interstellar)],
-                    allSongsWithNames[typeof(Tennessee)],
+                    allSongsByType[typeof(HesAPirate)],
+                    allSongsByType[typeof(Inception)],
+                    allSongsByType[typeof(Interstellar)],
+                    allSongsByType[typeof(Tennessee)],
                 }
             });
 
@@ -311,10 +311,10 @@ namespace AssemblyCSharp.Scripts.Data
                 Name = "AK",
                 Songs = new List<Song>
                 {
-                    allSongsWithNames[typeof(Songs.DearlyBeloved)],
-                    allSongsWithNames[typeof(Songs.HonorHim)],
-                    allSongsWithNames[typeof(ClubbedToDeath)],
-                    allSongsWithNames[typeof(DontCry)]
+                    allSongsByType[typeof(Songs.DearlyBeloved)],
+                    allSongsByType[typeof(Songs.HonorHim)],
+                    allSongsByType[typeof(ClubbedToDeath)],
+                    allSongsByType[typeof(DontCry)]
                 }
             });
 
