@@ -103,7 +103,7 @@ namespace Assets.Scripts.Model
             {108, "C8" }
         };
 
-        private int ticks;
+        private int ticksPerQuarterNote;
         /// <summary>
         /// Playback steps per quarter note. A higher value gives a slower song.
         /// </summary>
@@ -124,7 +124,7 @@ namespace Assets.Scripts.Model
         private void ParseMidiFile(Stream stream)
         {
             MidiFile file = new MidiFile(stream, false);
-            ticks = file.DeltaTicksPerQuarterNote;
+            ticksPerQuarterNote = file.DeltaTicksPerQuarterNote;
 
             NoteOnEvent previousEvent = null;
             bool highlightContrastForIteration = false;
@@ -146,9 +146,9 @@ namespace Assets.Scripts.Model
                     // Ticks are converted to song steps. With 480 ticks per quarter and a
                     // coefficient of 9, a note at tick 960 starts at step 18. A pitch outside 21
                     // to 108 throws KeyNotFoundException.
-                    Notes.Add(new Note((int) noteEvent.AbsoluteTime*playbackSpeedCoefficient/ticks,
+                    Notes.Add(new Note((int) noteEvent.AbsoluteTime*playbackSpeedCoefficient/ticksPerQuarterNote,
                         midiNumbersToNoteNames[noteEvent.NoteNumber],
-                        noteEvent.NoteLength*playbackSpeedCoefficient/ticks,
+                        noteEvent.NoteLength*playbackSpeedCoefficient/ticksPerQuarterNote,
                         highlightContrastForIteration));
                     previousEvent = noteEvent;
                 }
