@@ -16,6 +16,10 @@ public class SubscriptionDateDisplayController : MonoBehaviour {
 		UpdateSubscriptionDate ();
 	}
 
+	void OnDestroy () {
+		SubscriptionService.SubscriptionChanged -= UpdateSubscriptionDate;
+	}
+
 	private void UpdateSubscriptionDate ()
 	{
         // When no subscription is active, the text keeps its previous content.
